@@ -1,0 +1,19 @@
+using BepInEx;
+using RoR2;
+using UnityEngine;
+
+namespace Syvitec
+{
+    public partial class SpeedyBeetles : BaseUnityPlugin
+    {
+        public void Awake()
+        {
+            // Edits the shared prefab, so every beetle spawned afterward gets these stats.
+            beetlePrefab = Resources.Load<GameObject>("Prefabs/CharacterBodies/BeetleBody");
+            var component = beetlePrefab.GetComponent<CharacterBody>();
+            component.baseMoveSpeed = 9.5f;
+            // Base attack speed 2.0 gives twice the base attack rate.
+            component.baseAttackSpeed = 2.0f;
+        }
+    }
+}
