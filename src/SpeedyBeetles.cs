@@ -25,7 +25,7 @@ namespace Syvitec
         {
             // The second argument makes the file save itself as entries are bound, so defaults
             // appear on first run.
-            CustomConfigFile = new ConfigFile(Paths.ConfigPath + "\\SpeedyBeetles.cfg", true);
+            CustomConfigFile = new ConfigFile(Path.Combine(Paths.ConfigPath, "SpeedyBeetles.cfg"), true);
             EnableConfig = CustomConfigFile.Bind("Allow Config", "Allow config", false, "Turn this on to enable config options. Please keep in mind that it was not within my design intentions to play this way. \nIf you have any issues or feedback on my mod balance, please feel free to send in feedback with the contact info in the README or Thunderstore description.");
             BeetleBaseMoveSpeed = CustomConfigFile.Bind("Beetle Buffs", "Beetle base movespeed", 10.5f, "Makes them go FAST!!!!!!!!!");
             BeetleBaseAtkSpeed = CustomConfigFile.Bind("Beetle Buffs", "Beetle base attackspeed", 2f, "Makes them ANGRY");
