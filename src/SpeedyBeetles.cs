@@ -11,7 +11,7 @@ namespace Syvitec
     [BepInDependency("com.bepis.r2api", BepInDependency.DependencyFlags.HardDependency)]
     [BepInPlugin("com.Syvitec.SpeedyBeetles", "SpeedyBeetles", "1.0.5")]
     [R2APISubmoduleDependency(nameof(EliteAPI))]
-    public class SpeedyBeetles : BaseUnityPlugin
+    public partial class SpeedyBeetles : BaseUnityPlugin
     {
         private static ConfigFile CustomConfigFile { get; set; }
         public static ConfigEntry<bool> EnableConfig { get; set; }
