@@ -10,10 +10,10 @@ namespace Syvitec
         {
             // Edits the shared prefab, so every beetle spawned afterward gets these stats.
             beetlePrefab = Resources.Load<GameObject>("Prefabs/CharacterBodies/BeetleBody");
-            var component = beetlePrefab.GetComponent<CharacterBody>();
-            component.baseMoveSpeed = 9.5f;
+            var beetleBody = beetlePrefab.GetComponent<CharacterBody>();
+            beetleBody.baseMoveSpeed = 9.5f;
             // Base attack speed 2.0 gives twice the base attack rate.
-            component.baseAttackSpeed = 2.0f;
+            beetleBody.baseAttackSpeed = 2.0f;
         }
     }
 }
